@@ -543,7 +543,7 @@ namespace CommonLib
         ERR_FEDERATION_SITE_ID_DIFFERENT,
         ERR_FEDERATION_INFO_MODIFIED,
 		/// <summary>
-		/// RES_TRANSCODER_EXCEED_USAGE = 981 and RES_TRANSCODER_NOT_SUPPORT_UPSCALE = 988 get their
+		/// RES_TRANSCODER_EXCEED_USAGE = 982 and RES_TRANSCODER_NOT_SUPPORT_UPSCALE = 990 get their
 		/// values from the 951 run, although their names are not federation codes.
 		/// </summary>
 		RES_TRANSCODER_EXCEED_USAGE,
@@ -937,5 +937,104 @@ namespace CommonLib
         HEATMAP,
         MOTION,
         MASK_BACKUP,
+    }
+
+    public enum CHANNEL_TYPE
+    {
+        NONE = 0,
+        MANAGEMENT_SERVER,
+        SITE,
+        RECORDER,
+        DECODER_SERVER,
+        CAMERA,
+    }
+
+    public enum DATA_TYPE
+    {
+        NONE = 0,
+        COMPONENT,
+        CHANNEL,
+    }
+
+    public enum ADDRESS_TYPE
+    {
+        TCP,
+    }
+
+    /// <summary>
+    /// NONE is a plain address; the others reach the unit through a DDNS service.
+    /// </summary>
+    public enum CONNECT_TYPE
+    {
+        NONE = 0,
+        DALBEREX_DDNS,
+        S1_DDNS,
+        QUAVILOR_DDNS,
+    }
+
+    public enum ENTITY_CAPABILITY
+    {
+        NONE = 0,
+        DEACTIVATE = 1,
+    }
+
+    public enum ENTITY_TYPE
+    {
+        NONE = 0,
+        VIDEO,
+        AUDIO,
+    }
+
+    public enum CONFIGURATION_TYPE
+    {
+        NONE = 0,
+        SYSTEM_INFO,
+        USER_GROUP,
+        USER,
+        FEDERATION_SITE,
+    }
+
+    /// <summary>
+    /// One bit per right, so a group's rights are a mask tested with &amp;.
+    /// </summary>
+    public enum USER_CAP
+    {
+        NONE = 0,
+        LIVE = 1,
+        LIVE_PTZ = 1 << 1,
+        LIVE_COVERT = 1 << 2,
+        LIVE_ALARM_OUT = 1 << 3,
+        LIVE_DEVICE_REC = 1 << 4,
+        LIVE_PRINT = 1 << 5,
+        LIVE_EVENT_CONFIRM = 1 << 6,
+        LIVE_LOCAL_REC = 1 << 7,
+        DEVICE_CONTROL = 1 << 8,
+        EVENT = 1 << 9,
+        EVENT_GOOGLE = 1 << 10,
+        SEARCH = 1 << 11,
+        SEARCH_COVERT = 1 << 12,
+        SEARCH_BACKUP = 1 << 13,
+        SEARCH_PRINT = 1 << 14,
+        GOOGLE_MAP = 1 << 15,
+        CONFIGMAN = 1 << 16,
+        SCHEDULE_BACKUP = 1 << 17,
+        VIDEO_WALL = 1 << 18,
+        CONSOLE = 1 << 19,
+        WEB = 1 << 20,
+        MOBILE = 1 << 21,
+    }
+
+    public enum MODEL_TYPE
+    {
+        NONE = 0,
+        SVM_VMD,
+    }
+
+    public static class DEF_VALUE
+    {
+        /// <summary>
+        /// A component whose SystemUuid is unset belongs to the local system.
+        /// </summary>
+        public static readonly Guid LOCAL_SYSTEM_GUID = Guid.Empty;
     }
 }
