@@ -173,7 +173,7 @@ namespace CommonLib.Channels {
                         List<UnitNode> lstMissingParentUnitNode = m_dicMissingParentUnitNode[channel.Uuid];
                         foreach (UnitNode missingParentUnitNode in lstMissingParentUnitNode)
                         {
-                            if (!node.m_lstChild.Exists(child => child.m_Unit.Uuid == missingParentUnitNode.m_Unit.Uuid))
+                            if (missingParentUnitNode != node && !node.m_lstChild.Exists(child => child.m_Unit.Uuid == missingParentUnitNode.m_Unit.Uuid))
                             {
                                 node.m_lstChild.Add(missingParentUnitNode);
                             }
