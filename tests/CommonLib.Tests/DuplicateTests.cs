@@ -26,7 +26,7 @@ namespace CommonLib.Tests {
             Assert.False(m_DataCenter.IsDuplicatedComponent(server));
 
             Assert.True(m_DataCenter.IsDuplicatedRecorder(Recorder(m_Server.Uuid, "10.0.0.2", 9000)));
-            Assert.True(m_DataCenter.IsDuplicatedRecorderEx(Recorder(m_Server.Uuid, "10.9.9.9", 1, "", "00:aa:bb:cc:dd:01")));
+            Assert.True(m_DataCenter.IsDuplicatedRecorderEx(Recorder(m_Server.Uuid, "10.9.9.9", 1, null, "00:aa:bb:cc:dd:01")));
             Assert.False(m_DataCenter.IsDuplicatedRecorderEx(Recorder(m_Server.Uuid, "10.0.0.2", 9000)));
 
             Assert.True(m_DataCenter.IsDuplicatedCamera(Camera(m_Recorder.Uuid, "10.0.0.3", 554)));

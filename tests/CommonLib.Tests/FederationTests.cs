@@ -40,7 +40,7 @@ namespace CommonLib.Tests {
         [Fact]
         public void DuplicateChecksPassOverFederatedUnits() {
             Assert.False(m_DataCenter.IsDuplicatedRecorder(Recorder(m_LocalServer.Uuid, "10.0.2.2", 9000)));
-            Assert.False(m_DataCenter.IsDuplicatedRecorderEx(Recorder(m_LocalServer.Uuid, "10.9.9.9", 1, "", "00:AA:BB:CC:00:02")));
+            Assert.False(m_DataCenter.IsDuplicatedRecorderEx(Recorder(m_LocalServer.Uuid, "10.9.9.9", 1, null, "00:AA:BB:CC:00:02")));
             Assert.False(m_DataCenter.IsDuplicatedCamera(Camera(m_FederatedRecorder.Uuid, "10.0.2.3", 554)));
             Assert.False(m_DataCenter.IsDuplicatedCameraEx(Camera(m_FederatedRecorder.Uuid, "10.0.2.3", 554)));
             Assert.False(m_DataCenter.IsDuplicatedCameraMAC(Camera(m_FederatedRecorder.Uuid, "10.9.9.9", 1, "00:AA:BB:CC:00:04")));

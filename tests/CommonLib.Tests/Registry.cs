@@ -18,18 +18,18 @@ namespace CommonLib.Tests {
             dataCenter.AddConfigs(ref lstConfig);
         }
 
-        public static Camera Camera(Guid parentUuid, string address, int port, string mac = "") {
+        public static Camera Camera(Guid parentUuid, string address, int port, string mac = null) {
             Camera camera = new Camera(Guid.NewGuid(), parentUuid);
             camera.NetInfo.SetAddress(ADDRESS_TYPE.TCP, address, port);
-            camera.NetInfo.m_strMacAddress = mac;
+            camera.NetInfo.m_strMacAddress = mac ?? camera.NetInfo.m_strMacAddress;
             return camera;
         }
 
-        public static Recorder Recorder(Guid parentUuid, string address, int port, string model = "", string mac = "") {
+        public static Recorder Recorder(Guid parentUuid, string address, int port, string model = null, string mac = null) {
             Recorder recorder = new Recorder(Guid.NewGuid(), parentUuid);
             recorder.NetInfo.SetAddress(ADDRESS_TYPE.TCP, address, port);
-            recorder.NetInfo.m_strModelType = model;
-            recorder.NetInfo.m_strMacAddress = mac;
+            recorder.NetInfo.m_strModelType = model ?? recorder.NetInfo.m_strModelType;
+            recorder.NetInfo.m_strMacAddress = mac ?? recorder.NetInfo.m_strMacAddress;
             return recorder;
         }
 
