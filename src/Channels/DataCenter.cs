@@ -1155,7 +1155,7 @@ namespace CommonLib.Channels {
 
         /// <summary>
         /// Returns false unless UserGroupUuid resolves to a UserGroup. For the SVM_VMD model type
-        /// the call returns true whatever permission is asked for.
+        /// the rights are those of the first decoder server's user group.
         /// </summary>
         public bool CheckUserPermission(Guid uuid, USER_CAP nPermission) {
             BaseConfig user_group = null;
@@ -1169,7 +1169,7 @@ namespace CommonLib.Channels {
                     user_group = GetConfig(info.m_UserGroupUuid);
                 }
 
-                return true;
+                return user_group is UserGroup && (((UserGroup)user_group).m_nPermission & nPermission) == nPermission;
             }
 
             switch (nPermission) {

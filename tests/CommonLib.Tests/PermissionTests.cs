@@ -72,11 +72,21 @@ namespace CommonLib.Tests {
         }
 
         [Fact]
-        public void SvmVmdModelPassesEveryCheck() {
+        public void SvmVmdModelChecksTheDecoderServersGroup() {
             CommUtil.SetModelType(MODEL_TYPE.SVM_VMD);
             try {
+                Assert.False(m_DataCenter.CheckUserPermission(m_Camera.Uuid, USER_CAP.LIVE));
+
+                UserGroup decoderGroup = new UserGroup(Guid.NewGuid(), m_Server.Uuid);
+                decoderGroup.m_nPermission = USER_CAP.SEARCH | USER_CAP.WEB;
+                DecoderServer decoder = new DecoderServer(Guid.NewGuid(), m_Server.Uuid);
+                decoder.m_UserGroupUuid = decoderGroup.Uuid;
+                Add(m_DataCenter, decoderGroup);
+                Add(m_DataCenter, decoder);
+
                 Assert.True(m_DataCenter.CheckUserPermission(m_Camera.Uuid, USER_CAP.SEARCH));
                 Assert.True(m_DataCenter.CheckUserPermission(m_OtherCamera.Uuid, USER_CAP.WEB));
+                Assert.False(m_DataCenter.CheckUserPermission(m_Camera.Uuid, USER_CAP.LIVE));
             } finally {
                 CommUtil.SetModelType(MODEL_TYPE.NONE);
             }
