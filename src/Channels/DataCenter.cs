@@ -136,8 +136,8 @@ namespace CommonLib.Channels {
         /// <summary>
         /// Adds a unit or replaces it. If a unit with the same Uuid and ChannelType exists, it is
         /// updated in place and keeps its children. If the type differs, the old node is removed
-        /// first and the unit is added fresh. Exceptions are traced and swallowed, so a failed add
-        /// leaves no sign to the caller.
+        /// first and the unit is added fresh, adopting the old node's children. Exceptions are
+        /// traced and swallowed, so a failed add leaves no sign to the caller.
         /// </summary>
         public virtual void AddChannel(ref BaseUnit channel) {
             try {
@@ -150,6 +150,7 @@ namespace CommonLib.Channels {
                             UpdateChannel(channel);
                             return;
                         } else {
+                            m_dicMissingParentUnitNode[channel.Uuid] = GetChannelNode(channel.Uuid).m_lstChild;
                             DeleteChannel(channel.Uuid);
                         }
                     }
@@ -211,8 +212,8 @@ namespace CommonLib.Channels {
 
         /// <summary>
         /// Swaps the unit in the existing node, so children and the parent link stay as they were.
-        /// The ParentUuid of the new unit is not re-checked against the tree. A different runtime
-        /// type instead goes through delete and add, which rebuilds the node.
+        /// A different runtime type or ParentUuid instead goes through delete and add, which
+        /// rebuilds the node under its parent with the old node's children.
         /// </summary>
         public virtual void UpdateChannel(BaseUnit channel) {
             if (channel == null) return;
@@ -223,7 +224,8 @@ namespace CommonLib.Channels {
                     if (exist_node == null) {
                         AddChannel(ref channel);
                         return;
-                    } else if (exist_node.m_Unit.GetType() != channel.GetType()) {
+                    } else if (exist_node.m_Unit.GetType() != channel.GetType() || exist_node.m_Unit.ParentUuid != channel.ParentUuid) {
+                        m_dicMissingParentUnitNode[channel.Uuid] = exist_node.m_lstChild;
                         DeleteChannel(channel.Uuid);
                         AddChannel(ref channel);
                         return;

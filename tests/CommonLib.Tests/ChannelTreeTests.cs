@@ -70,7 +70,7 @@ namespace CommonLib.Tests {
             Add(m_DataCenter, otherType);
             Assert.Same(otherType, m_DataCenter.GetChannel(m_Recorder.Uuid));
             Assert.Empty(m_DataCenter.GetChannelList(CHANNEL_TYPE.RECORDER));
-            Assert.Equal(new BaseUnit[] { m_Site, otherType }, m_DataCenter.GetChannelWithSubChannels(m_Site.Uuid));
+            Assert.Equal(new BaseUnit[] { m_Site, otherType, m_Camera1 }, m_DataCenter.GetChannelWithSubChannels(m_Site.Uuid));
         }
 
         [Fact]
