@@ -70,12 +70,13 @@ namespace CommonLib.Channels {
         }
 
         /// <summary>
-        /// Empties each table under its own lock. The layout table, m_dicMissingParentUnitNode,
-        /// m_SystemInfo and the event table are left as they are.
+        /// Empties each table under its own lock, and the nodes still waiting for a parent with
+        /// the channels. The layout table, m_SystemInfo and the event table are left as they are.
         /// </summary>
         public virtual void Clear() {
             lock (m_lstChannel) {
                 m_lstChannel.Clear();
+                m_dicMissingParentUnitNode.Clear();
             }
             lock (m_lstEntity) {
                 m_lstEntity.Clear();
@@ -247,8 +248,9 @@ namespace CommonLib.Channels {
         }
 
         /// <summary>
-        /// Unlinks the node from its parent and from the flat index. Its children remain indexed
-        /// but no longer hang under any node that can be reached from this one.
+        /// Unlinks the node from its parent, or from the nodes waiting for that parent, and from
+        /// the flat index. Its children remain indexed but no longer hang under any node that can
+        /// be reached from this one.
         /// </summary>
         public virtual void DeleteChannel(Guid uuid) {
             try {
@@ -261,6 +263,8 @@ namespace CommonLib.Channels {
                     UnitNode parent = GetChannelNode(node.m_Unit.ParentUuid);
                     if (parent != null) {
                         parent.m_lstChild.Remove(node);
+                    } else if (m_dicMissingParentUnitNode.ContainsKey(node.m_Unit.ParentUuid)) {
+                        m_dicMissingParentUnitNode[node.m_Unit.ParentUuid].Remove(node);
                     }
                     m_lstChannel.Remove(uuid);
 
@@ -290,6 +294,8 @@ namespace CommonLib.Channels {
                     UnitNode parent = GetChannelNode(node.m_Unit.ParentUuid);
                     if (parent != null) {
                         parent.m_lstChild.Remove(node);
+                    } else if (m_dicMissingParentUnitNode.ContainsKey(node.m_Unit.ParentUuid)) {
+                        m_dicMissingParentUnitNode[node.m_Unit.ParentUuid].Remove(node);
                     }
                     foreach (UnitNode child in node.m_lstChild) {
                         if (child.m_Unit.DataType == DATA_TYPE.CHANNEL) {
