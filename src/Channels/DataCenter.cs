@@ -683,7 +683,7 @@ namespace CommonLib.Channels {
 
         /// <summary>
         /// Skips the camera's own entry by Uuid, so it can be called for a camera already in the
-        /// registry. Two empty MACs compare as equal here.
+        /// registry. An empty MAC on the candidate never matches.
         /// </summary>
         public bool IsDuplicatedCameraMAC(Camera camera) {
             if (camera.NetInfo.m_nConnectType == CONNECT_TYPE.DALBEREX_DDNS
@@ -702,7 +702,7 @@ namespace CommonLib.Channels {
                     if (CheckFederatedUnit(s, ref federated_site_uuid)) continue;
 
                     if (camera.ParentUuid == s.ParentUuid) {
-                        if (camera.NetInfo.m_strMacAddress.ToLower() == s.NetInfo.m_strMacAddress.ToLower())
+                        if (camera.NetInfo.m_strMacAddress != "" && camera.NetInfo.m_strMacAddress.ToLower() == s.NetInfo.m_strMacAddress.ToLower())
                             return true;
                     }
                 }
