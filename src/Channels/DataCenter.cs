@@ -37,6 +37,7 @@ namespace CommonLib.Channels {
         protected SystemInfo m_SystemInfo;
         protected SortedList<Guid, Role> m_lstRole = new SortedList<Guid, Role>();
         protected EventTable m_EventTable;
+        protected readonly object m_EventTableLock = new object();
 
         // 사용자 정보
         public Guid UserUuid { get; set; }
@@ -46,16 +47,18 @@ namespace CommonLib.Channels {
         public SystemInfo SysInfo { get { return m_SystemInfo; } set { m_SystemInfo = value; } }
 
         /// <summary>
-        /// Built and initialized on first read only. The check is not locked, so two threads
-        /// reading it first at the same moment could each build an EventTable.
+        /// Built and initialized on first read only, under its own lock, so threads reading it
+        /// first at the same moment share one EventTable.
         /// </summary>
         public EventTable EvtTable {
             get {
-				if (m_EventTable == null)
-				{
-					m_EventTable = new EventTable();
-					m_EventTable.Init();
-				}
+                lock (m_EventTableLock) {
+                    if (m_EventTable == null)
+                    {
+                        m_EventTable = new EventTable();
+                        m_EventTable.Init();
+                    }
+                }
 
                 return m_EventTable;
             }
@@ -834,8 +837,9 @@ namespace CommonLib.Channels {
         }
 
         public List<BaseEntity> GetAllEntityList() {
-            // Reads without taking the lock, unlike the other getters.
-            return m_lstEntity.Values.ToList();
+            lock (m_lstEntity) {
+                return m_lstEntity.Values.ToList();
+            }
         }
 
         /// <summary>
@@ -1053,16 +1057,12 @@ namespace CommonLib.Channels {
             GetSubConfigs(uuid, ref lstConfig, new List<CONFIGURATION_TYPE>() { type });
         }
 
-        /// <summary>
-        /// This overload locks m_lstChannel rather than m_lstConfig. GetConfigNode still takes
-        /// m_lstConfig for each lookup.
-        /// </summary>
         public void GetSubConfigs(Guid uuid, ref List<BaseConfig> lstConfig, List<CONFIGURATION_TYPE> types) {
             if (uuid == Guid.Empty) {
                 return;
             }
 
-            lock (m_lstChannel) {
+            lock (m_lstConfig) {
                 ConfigNode node = GetConfigNode(uuid);
                 if (node != null) {
                     List<BaseConfig> lstWholeSubConfig = GetSubConfigsAsTree(node);
@@ -1263,12 +1263,14 @@ namespace CommonLib.Channels {
         }
 
         /// <summary>
-        /// Returns the live Values view, not a copy, and reads it without the lock. Later changes
-        /// to the table show through in the returned list.
+        /// Returns a copy taken under the lock, so later changes to the table do not show through.
         /// </summary>
         public IList<SiteTable> GetAllSiteTable()
         {
-            return m_lstSiteTable.Values;
+            lock (m_lstSiteTable)
+            {
+                return m_lstSiteTable.Values.ToList();
+            }
         }
 
         /// <summary>
@@ -1277,7 +1279,11 @@ namespace CommonLib.Channels {
         /// </summary>
         public void UpdateSiteTable(SiteTableInfo siteTableInfo)
         {
-            SiteTable siteTable = m_lstSiteTable[siteTableInfo.Uuid];
+            SiteTable siteTable;
+            lock (m_lstSiteTable)
+            {
+                siteTable = m_lstSiteTable[siteTableInfo.Uuid];
+            }
 
             if (siteTableInfo.Operation == SiteTableInfo.OPERATION.ADD)
             {
@@ -1355,11 +1361,14 @@ namespace CommonLib.Channels {
         }
 
         /// <summary>
-        /// Returns the live Values view without taking the lock.
+        /// Returns a copy taken under the lock.
         /// </summary>
         public IList<LayoutTable> GetAllLayoutList()
         {
-            return m_lstLayoutAssign.Values;
+            lock (m_lstLayoutAssign)
+            {
+                return m_lstLayoutAssign.Values.ToList();
+            }
         }
 
         /// <summary>
