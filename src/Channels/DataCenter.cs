@@ -1171,9 +1171,9 @@ namespace CommonLib.Channels {
             if (admin_user_group == null || admin_user_group.GetType() != typeof(UserGroup)) return false;
 
             if (CommUtil.GetModelType() == MODEL_TYPE.SVM_VMD) {
-                List<BaseUnit> lstDeocderServer = GetChannelList(CHANNEL_TYPE.DECODER_SERVER);
-                if(lstDeocderServer != null && lstDeocderServer.Count > 0) {
-                    DecoderServer info = (DecoderServer)lstDeocderServer[0];
+                List<BaseUnit> lstDecoderServer = GetChannelList(CHANNEL_TYPE.DECODER_SERVER);
+                if(lstDecoderServer != null && lstDecoderServer.Count > 0) {
+                    DecoderServer info = (DecoderServer)lstDecoderServer[0];
                     user_group = GetConfig(info.m_UserGroupUuid);
                 }
 
