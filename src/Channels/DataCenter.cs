@@ -630,10 +630,10 @@ namespace CommonLib.Channels {
             }
 
             lock (m_lstChannel) {
-                List<BaseUnit> lstServer = (from kv in m_lstChannel
+                List<BaseUnit> lstCamera = (from kv in m_lstChannel
                                             where kv.Value.m_Unit.ChannelType == CHANNEL_TYPE.CAMERA
                                             select kv.Value.m_Unit).ToList();
-                foreach (Camera s in lstServer) {
+                foreach (Camera s in lstCamera) {
                     Guid federated_site_uuid = Guid.Empty;
                     if (CheckFederatedUnit(s, ref federated_site_uuid)) continue;
 
@@ -663,10 +663,10 @@ namespace CommonLib.Channels {
             }
 
             lock (m_lstChannel) {
-                List<BaseUnit> lstServer = (from kv in m_lstChannel
+                List<BaseUnit> lstCamera = (from kv in m_lstChannel
                                             where kv.Value.m_Unit.ChannelType == CHANNEL_TYPE.CAMERA
                                             select kv.Value.m_Unit).ToList();
-                foreach (Camera s in lstServer) {
+                foreach (Camera s in lstCamera) {
                     Guid federated_site_uuid = Guid.Empty;
                     if (CheckFederatedUnit(s, ref federated_site_uuid)) continue;
 
@@ -696,10 +696,10 @@ namespace CommonLib.Channels {
             }
 
             lock (m_lstChannel) {
-                List<BaseUnit> lstServer = (from kv in m_lstChannel
+                List<BaseUnit> lstCamera = (from kv in m_lstChannel
                                             where kv.Value.m_Unit.ChannelType == CHANNEL_TYPE.CAMERA
                                             select kv.Value.m_Unit).ToList();
-                foreach (Camera s in lstServer) {
+                foreach (Camera s in lstCamera) {
                     if (camera.Uuid == s.Uuid) { continue; }
                     Guid federated_site_uuid = Guid.Empty;
                     if (CheckFederatedUnit(s, ref federated_site_uuid)) continue;
@@ -719,10 +719,10 @@ namespace CommonLib.Channels {
         /// </summary>
         public bool IsDuplicatedCameraIP(Camera camera) {
             lock (m_lstChannel) {
-                List<BaseUnit> lstServer = (from kv in m_lstChannel
+                List<BaseUnit> lstCamera = (from kv in m_lstChannel
                                             where kv.Value.m_Unit.ChannelType == CHANNEL_TYPE.CAMERA
                                             select kv.Value.m_Unit).ToList();
-                foreach (Camera s in lstServer) {
+                foreach (Camera s in lstCamera) {
                     if (camera.Uuid == s.Uuid) { continue;}
                     Guid federated_site_uuid = Guid.Empty;
                     if (CheckFederatedUnit(s, ref federated_site_uuid)) continue;
