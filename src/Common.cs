@@ -720,7 +720,7 @@ namespace CommonLib
     };
 
 	/// <summary>
-    /// PTZ ACTION (no touched)
+    /// PTZ ACTION
     /// </summary>
     public enum PTZ_ACTION    
     {
